@@ -6,7 +6,6 @@ namespace WEAP
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
     using stdole;
-    using tagVARIANT = System.Runtime.InteropServices.ComTypes.VARIANT;
     
     
     // Dispatch interface for WEAP Application
@@ -438,6 +437,9 @@ namespace WEAP
         [SpecialName]
         [DispId(307)]
         public virtual extern bool get_ResultExists([In] [MarshalAs(UnmanagedType.BStr)] string BranchVarName, [In] int Year, [In] int TimeStep, [In] [MarshalAs(UnmanagedType.BStr)] string Scenario);
+        
+        // Raised when WEAP shuts down
+        public virtual extern event IWEAPApplicationEvents_OnShutdownEventHandler OnShutdown;
     }
     
     // Dispatch interface for WEAPArea

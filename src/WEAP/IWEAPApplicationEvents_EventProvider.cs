@@ -106,6 +106,27 @@ namespace WEAP
             }
         }
 
+        private void Finalize()
+        {
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter((object) this, ref lockTaken);
+                if (this.m_ConnectionPoint == null)
+                    return;
+                foreach (IWEAPApplicationEvents_SinkHelper aEventSinkHelper in this.m_aEventSinkHelpers)
+                    this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
+                Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+                this.m_ConnectionPoint = (IConnectionPoint) null;
+                this.m_aEventSinkHelpers = (ArrayList) null;
+            }
+            finally
+            {
+                if (lockTaken)
+                    Monitor.Exit((object) this);
+            }
+        }
+
         public IWEAPApplicationEvents_EventProvider(object RCWToWrap) => this.m_ConnectionPointContainer = (IConnectionPointContainer) RCWToWrap;
 
         public void Dispose()

@@ -303,4 +303,183 @@ namespace WEAP
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool get_Exists([In] [MarshalAs(UnmanagedType.BStr)] string AreaName);
     }
+
+    [Guid("8B565617-0DE5-4622-9419-FBDA203050F5")]
+    [CoClass(typeof(WEAPApplicationClass))]
+    [ComImport]
+    public interface WEAPApplication : IWEAPApplication, IWEAPApplicationEvents_Event
+    {
+    }
+
+    [ComEventInterface(typeof(IWEAPApplicationEvents), typeof(IWEAPApplicationEvents_EventProvider))]
+    [TypeLibType(16)]
+    [ComVisible(false)]
+    public interface IWEAPApplicationEvents_Event
+    {
+        event IWEAPApplicationEvents_OnShutdownEventHandler OnShutdown;
+    }
+
+    [Guid("F5632F02-BA18-41A9-BC66-D40DACCEADD4")]
+    [CoClass(typeof(WEAPAreaClass))]
+    [ComImport]
+    public interface WEAPArea : IWEAPArea
+    {
+    }
+
+    [Guid("F8F94C54-655A-4CB0-9D33-305C4598BCAE")]
+    [CoClass(typeof(AutoLEAPLinkageClass))]
+    [ComImport]
+    public interface AutoLEAPLinkage : IAutoLEAPLinkage
+    {
+    }
+
+    [TypeLibType(4160)]
+    [Guid("DF25AA65-177E-43C6-B63C-52F0DFE125AB")]
+    [ComImport]
+    public interface IWEAPTimesteps : IEnumerable
+    {
+        [TypeLibFunc(64)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(-4)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        new IEnumerator GetEnumerator();
+
+        [DispId(202)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        bool get_Exists([In] [MarshalAs(UnmanagedType.BStr)] string TimeStepName);
+    }
+
+    [Guid("DF25AA65-177E-43C6-B63C-52F0DFE125AB")]
+    [CoClass(typeof(WEAPTimestepsClass))]
+    [ComImport]
+    public interface WEAPTimesteps : IWEAPTimesteps
+    {
+    }
+
+    [TypeLibType(4160)]
+    [Guid("855D5888-6B7B-4F07-A977-D1C33685976F")]
+    [ComImport]
+    public interface IWEAPVariable
+    {
+        [TypeLibFunc(64)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(201)]
+        void Init([In] int BranchID, [In] int VariableID);
+
+        [DispId(204)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        double get_Value([In] [Optional] [DefaultParameterValue(0)] int Year, [In] [Optional] [DefaultParameterValue(0)] int TimeStep, [In] [Optional] [DefaultParameterValue(" ")] [MarshalAs(UnmanagedType.BStr)] string Scenario, [In] [Optional] [DefaultParameterValue(0)] int Year2, [In] [Optional] [DefaultParameterValue(0)] int TimeStep2, [In] [Optional] [MarshalAs(UnmanagedType.Struct)] object FunctionType, [In] [Optional] [MarshalAs(UnmanagedType.Struct)] object ExtraParameter);
+
+        [TypeLibFunc(64)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(205)]
+        void CalcReliabilityStatistics([In] [Out] ref int NumFailures, [In] [Out] ref int NumFailureEvents, [In] [Out] ref double AverageFailureDuration, [In] [Out] ref double Reliability);
+
+        [DispId(207)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        double get_ResultValue([In] int Year, [In] [Optional] [DefaultParameterValue(0)] int TimeStep, [In] [Optional] [DefaultParameterValue(" ")] [MarshalAs(UnmanagedType.BStr)] string Scenario, [In] [Optional] [DefaultParameterValue(0)] int Year2, [In] [Optional] [DefaultParameterValue(0)] int TimeStep2, [In] [Optional] [MarshalAs(UnmanagedType.Struct)] object FunctionType, [In] [Optional] [MarshalAs(UnmanagedType.Struct)] object ExtraParameter);
+
+        [DispId(211)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        bool get_ResultExists([In] int Year, [In] int TimeStep, [In] [MarshalAs(UnmanagedType.BStr)] string Scenario);
+    }
+
+    [Guid("855D5888-6B7B-4F07-A977-D1C33685976F")]
+    [CoClass(typeof(WEAPVariableClass))]
+    [ComImport]
+    public interface WEAPVariable : IWEAPVariable
+    {
+    }
+
+    [TypeLibType(4160)]
+    [Guid("682122B0-5546-4E76-B551-FC24D9F02960")]
+    [ComImport]
+    public interface IWEAPVariables : IEnumerable
+    {
+        [TypeLibFunc(64)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(-4)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        new IEnumerator GetEnumerator();
+
+        [TypeLibFunc(64)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(202)]
+        void Init([In] int BranchID);
+
+        [DispId(203)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        bool get_Exists([In] [MarshalAs(UnmanagedType.BStr)] string VariableName);
+    }
+
+    [Guid("682122B0-5546-4E76-B551-FC24D9F02960")]
+    [CoClass(typeof(WEAPVariablesClass))]
+    [ComImport]
+    public interface WEAPVariables : IWEAPVariables
+    {
+    }
+
+    [TypeLibType(4160)]
+    [Guid("D16333AB-A7BB-4C5C-8859-58EC1A66EFD8")]
+    [ComImport]
+    public interface IWEAPVersion
+    {
+        [TypeLibFunc(64)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(201)]
+        void Init([In] [MarshalAs(UnmanagedType.BStr)] string AreaName, [In] [MarshalAs(UnmanagedType.BStr)] string Filename);
+
+        [DispId(206)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Revert();
+    }
+
+    [Guid("D16333AB-A7BB-4C5C-8859-58EC1A66EFD8")]
+    [CoClass(typeof(WEAPVersionClass))]
+    [ComImport]
+    public interface WEAPVersion : IWEAPVersion
+    {
+    }
+
+    [TypeLibType(4160)]
+    [Guid("84C91181-8BD7-4AFC-BEC8-9C055DFEC14B")]
+    [ComImport]
+    public interface IWEAPVersions : IEnumerable
+    {
+        [TypeLibFunc(64)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(-4)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        new IEnumerator GetEnumerator();
+
+        [TypeLibFunc(64)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(202)]
+        void Init([In] [MarshalAs(UnmanagedType.BStr)] string AreaName);
+
+        [DispId(203)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        bool get_Exists([In] [MarshalAs(UnmanagedType.BStr)] string VersionName);
+    }
+
+    [Guid("84C91181-8BD7-4AFC-BEC8-9C055DFEC14B")]
+    [CoClass(typeof(WEAPVersionsClass))]
+    [ComImport]
+    public interface WEAPVersions : IWEAPVersions
+    {
+    }
+
+    [TypeLibType(4160)]
+    [Guid("55C7DF67-F6B1-42B9-86EE-CEDDC1B91661")]
+    [ComImport]
+    public interface WEAPBranch
+    {
+    }
+
+    [TypeLibType(4160)]
+    [Guid("FF37BB99-F9FE-43EC-B735-88C5CBD7EBFC")]
+    [ComImport]
+    public interface WEAPScenario
+    {
+    }
 }
