@@ -14,7 +14,7 @@ namespace Interop.WEAP.Tests
     {
         private static int areas;
         private readonly WEAPApplication weap;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "Interop.WEAP.Tests");
 
         public JobTests()
         {
