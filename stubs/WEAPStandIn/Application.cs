@@ -450,7 +450,6 @@ namespace WEAPStandIn
                 Results = includeResults && Results != null ? new Dictionary<string, double>(Results, Application.Names) : null,
                 UpToDate = includeResults && UpToDate,
                 Versions = new Dictionary<string, AreaState>(Versions, Application.Names),
-                Settings = new Dictionary<string, string>(Settings, Application.Names),
             };
         }
 
