@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace WEAP
 {
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("8B565617-0DE5-4622-9419-FBDA203050F5")]
     [ComImport]
     public interface IWEAPApplication
@@ -38,25 +38,25 @@ namespace WEAP
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(272)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_CompileVarRef([In] [MarshalAs(UnmanagedType.BStr)] string UncompiledVarRef);
 
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(223)]
         void CopyResultsForComparison();
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(201)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object get_DataExpression(
             [In] [MarshalAs(UnmanagedType.BStr)] string BranchVarName,
             [In] bool InheritIfBlank = true);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(201)]
         void set_DataExpression(
             [In] [MarshalAs(UnmanagedType.BStr)] string BranchVarName,
@@ -80,7 +80,7 @@ namespace WEAP
             [In] bool ReadFromFileFormat = false);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(233)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object get_Help([In] [Optional] [MarshalAs(UnmanagedType.Struct)] object Topic);
@@ -114,12 +114,12 @@ namespace WEAP
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(206)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object get_ResultView([In] [MarshalAs(UnmanagedType.BStr)] string Attribute);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(206)]
         void set_ResultView([In] [MarshalAs(UnmanagedType.BStr)] string Attribute, [In] [MarshalAs(UnmanagedType.Struct)] object Value);
 
@@ -128,7 +128,7 @@ namespace WEAP
         void SaveVersion([In] [MarshalAs(UnmanagedType.BStr)] string Comment, [In] bool IncludeResults = false);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(237)]
         [return: MarshalAs(UnmanagedType.Interface)]
         WEAPScenario get_Scenario([In] [MarshalAs(UnmanagedType.BStr)] string ScenarioName);
@@ -152,7 +152,7 @@ namespace WEAP
         string get_TimeStepName([In] int TSID);
 
         [DispId(273)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_UncompileVarRef([In] [MarshalAs(UnmanagedType.BStr)] string CompiledVarRef);
@@ -183,7 +183,7 @@ namespace WEAP
 
         [DispId(288)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         int get_CompareFavorite([In] [MarshalAs(UnmanagedType.BStr)] string FavoriteName);
 
         [DispId(291)]
@@ -210,7 +210,7 @@ namespace WEAP
             [In] bool ExportAllScenarios = true, [In] bool ExportBlankExpressions = false, [In] bool ExportInheritedExpressions = false,
             [In] bool AutoFilter = true);
 
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(299)]
         void DeleteTemporaryResults();
@@ -241,7 +241,7 @@ namespace WEAP
         [MethodImpl(MethodImplOptions.InternalCall)]
         void SaveAreaAs([In] [MarshalAs(UnmanagedType.BStr)] string AreaName);
 
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(306)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         double get_ModflowCellHead([In] [MarshalAs(UnmanagedType.BStr)] string Scenario, [In] int Year, [In] int TimeStep, [In] int Layer, [In] int Row, [In] int Column);
@@ -251,9 +251,9 @@ namespace WEAP
         bool get_ResultExists([In] [MarshalAs(UnmanagedType.BStr)] string BranchVarName, [In] int Year, [In] int TimeStep, [In] [MarshalAs(UnmanagedType.BStr)] string Scenario);
     }
 
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("CBE33529-D30B-46A7-B9F5-BFD47AB45FEF")]
-    [InterfaceType(2)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport]
     public interface IWEAPApplicationEvents
     {
@@ -265,7 +265,7 @@ namespace WEAP
     [ComVisible(false)]
     public delegate void IWEAPApplicationEvents_OnShutdownEventHandler();
 
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("F5632F02-BA18-41A9-BC66-D40DACCEADD4")]
     [ComImport]
     public interface IWEAPArea
@@ -274,7 +274,7 @@ namespace WEAP
         [DispId(202)]
         void Open();
 
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(203)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Init([In] [MarshalAs(UnmanagedType.BStr)] string AreaName);
@@ -288,12 +288,12 @@ namespace WEAP
         void Backup([In] [MarshalAs(UnmanagedType.BStr)] string BackupFolder, [In] bool IncludeResults = false);
     }
 
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("195C3F9E-0823-4CFB-84F9-17620F533E7D")]
     [ComImport]
     public interface IWEAPAreas : IEnumerable
     {
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
@@ -312,7 +312,7 @@ namespace WEAP
     }
 
     [ComEventInterface(typeof(IWEAPApplicationEvents), typeof(IWEAPApplicationEvents_EventProvider))]
-    [TypeLibType(16)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public interface IWEAPApplicationEvents_Event
     {
@@ -333,12 +333,12 @@ namespace WEAP
     {
     }
 
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("DF25AA65-177E-43C6-B63C-52F0DFE125AB")]
     [ComImport]
     public interface IWEAPTimesteps : IEnumerable
     {
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
@@ -356,12 +356,12 @@ namespace WEAP
     {
     }
 
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("855D5888-6B7B-4F07-A977-D1C33685976F")]
     [ComImport]
     public interface IWEAPVariable
     {
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(201)]
         void Init([In] int BranchID, [In] int VariableID);
@@ -370,7 +370,7 @@ namespace WEAP
         [MethodImpl(MethodImplOptions.InternalCall)]
         double get_Value([In] [Optional] [DefaultParameterValue(0)] int Year, [In] [Optional] [DefaultParameterValue(0)] int TimeStep, [In] [Optional] [DefaultParameterValue(" ")] [MarshalAs(UnmanagedType.BStr)] string Scenario, [In] [Optional] [DefaultParameterValue(0)] int Year2, [In] [Optional] [DefaultParameterValue(0)] int TimeStep2, [In] [Optional] [MarshalAs(UnmanagedType.Struct)] object FunctionType, [In] [Optional] [MarshalAs(UnmanagedType.Struct)] object ExtraParameter);
 
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(205)]
         void CalcReliabilityStatistics([In] [Out] ref int NumFailures, [In] [Out] ref int NumFailureEvents, [In] [Out] ref double AverageFailureDuration, [In] [Out] ref double Reliability);
@@ -391,18 +391,18 @@ namespace WEAP
     {
     }
 
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("682122B0-5546-4E76-B551-FC24D9F02960")]
     [ComImport]
     public interface IWEAPVariables : IEnumerable
     {
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
 
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(202)]
         void Init([In] int BranchID);
@@ -419,12 +419,12 @@ namespace WEAP
     {
     }
 
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("D16333AB-A7BB-4C5C-8859-58EC1A66EFD8")]
     [ComImport]
     public interface IWEAPVersion
     {
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(201)]
         void Init([In] [MarshalAs(UnmanagedType.BStr)] string AreaName, [In] [MarshalAs(UnmanagedType.BStr)] string Filename);
@@ -441,18 +441,18 @@ namespace WEAP
     {
     }
 
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("84C91181-8BD7-4AFC-BEC8-9C055DFEC14B")]
     [ComImport]
     public interface IWEAPVersions : IEnumerable
     {
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
 
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(202)]
         void Init([In] [MarshalAs(UnmanagedType.BStr)] string AreaName);
@@ -469,14 +469,14 @@ namespace WEAP
     {
     }
 
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("55C7DF67-F6B1-42B9-86EE-CEDDC1B91661")]
     [ComImport]
     public interface WEAPBranch
     {
     }
 
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("FF37BB99-F9FE-43EC-B735-88C5CBD7EBFC")]
     [ComImport]
     public interface WEAPScenario
