@@ -16,27 +16,8 @@ namespace WEAP
 
         private void Init()
         {
-            IConnectionPoint ppCP = null;
-            byte[] numArray = new byte[16];
-            numArray[0] = (byte) 41;
-            numArray[1] = (byte) 53;
-            numArray[2] = (byte) 227;
-            numArray[3] = (byte) 203;
-            numArray[4] = (byte) 11;
-            numArray[5] = (byte) 211;
-            numArray[6] = (byte) 167;
-            numArray[7] = (byte) 70;
-            numArray[8] = (byte) 185;
-            numArray[9] = (byte) 245;
-            numArray[10] = (byte) 191;
-            numArray[11] = (byte) 212;
-            numArray[12] = (byte) 122;
-            numArray[13] = (byte) 180;
-            numArray[14] = (byte) 95;
-            numArray[15] = (byte) 239;
-            Guid guid = new Guid(numArray);
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
-            this.m_ConnectionPoint = ppCP;
+            Guid guid = typeof(IWEAPApplicationEvents).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -47,20 +28,18 @@ namespace WEAP
                 bool lockTaken = false;
                 try
                 {
-                    Monitor.Enter((object) this, ref lockTaken);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     IWEAPApplicationEvents_SinkHelper sinkObject = new IWEAPApplicationEvents_SinkHelper();
-                    int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object) sinkObject, out pdwCookie);
-                    sinkObject.m_dwCookie = pdwCookie;
+                    this.m_ConnectionPoint.Advise(sinkObject, out sinkObject.m_dwCookie);
                     sinkObject.m_OnShutdownDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object) sinkObject);
+                    this.m_aEventSinkHelpers.Add(sinkObject);
                 }
                 finally
                 {
                     if (lockTaken)
-                        Monitor.Exit((object) this);
+                        Monitor.Exit(this);
                 }
             }
             remove
@@ -68,7 +47,7 @@ namespace WEAP
                 bool lockTaken = false;
                 try
                 {
-                    Monitor.Enter((object) this, ref lockTaken);
+                    Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
@@ -78,16 +57,15 @@ namespace WEAP
                             while (true)
                             {
                                 IWEAPApplicationEvents_SinkHelper aEventSinkHelper = (IWEAPApplicationEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                                if (aEventSinkHelper.m_OnShutdownDelegate != null && aEventSinkHelper.m_OnShutdownDelegate.Equals((object) value))
+                                if (aEventSinkHelper.m_OnShutdownDelegate != null && aEventSinkHelper.m_OnShutdownDelegate.Equals(value))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                                     if (count <= 1)
                                     {
-                                        Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                                        this.m_ConnectionPoint = (IConnectionPoint) null;
-                                        this.m_aEventSinkHelpers = (ArrayList) null;
-                                        break;
+                                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                        this.m_ConnectionPoint = null;
+                                        this.m_aEventSinkHelpers = null;
                                     }
                                     break;
                                 }
@@ -101,7 +79,7 @@ namespace WEAP
                 finally
                 {
                     if (lockTaken)
-                        Monitor.Exit((object) this);
+                        Monitor.Exit(this);
                 }
             }
         }
@@ -111,19 +89,19 @@ namespace WEAP
             bool lockTaken = false;
             try
             {
-                Monitor.Enter((object) this, ref lockTaken);
+                Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                     return;
                 foreach (IWEAPApplicationEvents_SinkHelper aEventSinkHelper in this.m_aEventSinkHelpers)
                     this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                this.m_ConnectionPoint = (IConnectionPoint) null;
-                this.m_aEventSinkHelpers = (ArrayList) null;
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
             }
             finally
             {
                 if (lockTaken)
-                    Monitor.Exit((object) this);
+                    Monitor.Exit(this);
             }
         }
 
@@ -132,7 +110,7 @@ namespace WEAP
         public void Dispose()
         {
             this.Finalize();
-            GC.SuppressFinalize((object) this);
+            GC.SuppressFinalize(this);
         }
     }
 }

@@ -13,8 +13,6 @@ namespace WEAP
         {
             if (this.m_OnShutdownDelegate != null)
                 this.m_OnShutdownDelegate();
-            else
-                return;
         }
 
         internal IWEAPApplicationEvents_SinkHelper()
